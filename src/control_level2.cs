@@ -37,6 +37,7 @@ public class control_level2 : MonoBehaviour
 			PlayerPrefs.SetInt ("levelfull2", 1);
 	
 		}
+		setmedals ();
 		// The order matters. setunlock needs level_Full after the fix-up above, and setlist reads
 		// dir, so setdirect has to run before it.
 		setunlock ();
