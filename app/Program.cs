@@ -23,7 +23,7 @@ public static class Program {
 }
 
 public static class Commands {
-	public const float frame = 0.02f;
+	const float frame = 0.02f;
 
 	public static void run (string line, TextWriter output) {
 		string[] words = line.Split ((char[])null, StringSplitOptions.RemoveEmptyEntries);
