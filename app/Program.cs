@@ -102,12 +102,11 @@ public static class Commands {
 	static void hit (string target, string other, TextWriter output) {
 		GameObject a = find (target, output);
 		GameObject b = find (other, output);
-		if (a && b) {
-			if (b.GetComponent<Collider2D> ()) {
-				Engine.Trigger (a, b.GetComponent<Collider2D> ());
-			} else {
-				output.WriteLine ("no Collider2D on " + other);
-			}
+		Collider2D collider = b ? b.GetComponent<Collider2D> () : null;
+		if (a && collider) {
+			Engine.Trigger (a, collider);
+		} else if (a && b) {
+			output.WriteLine ("no Collider2D on " + other);
 		}
 	}
 
