@@ -40,8 +40,7 @@ public class bom_in_level : MonoBehaviour {
 		}
 		
 		public static bool isDead(){
-			bool True = true;
-			return (dead == True);
+			return dead;
 		}
 	
 
