@@ -12,11 +12,8 @@ public class control_level2 : MonoBehaviour
 	public int level_Now;
 	public int level_Full;
 	public int dir;
-    public control_level2()
-    {
-    }
-    // Use this for initialization
-    void Start()
+	// Use this for initialization
+	void Start()
 	{
 		// Time scale is forced back to 1 when the screen opens, so Animator triggers and other
 		// scaled-time effects here run even if an earlier scene left time slowed or stopped.
