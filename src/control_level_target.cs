@@ -14,9 +14,9 @@ public class control_level_target : MonoBehaviour {
 
 	private AudioSource au;
 
-	private AdmobMIRETRA_Interstitial y;
+	private AdmobMIRETRA_Interstitial interstitial;
 	
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA banner;
 
 	public string dokho = string.Empty;
 
@@ -26,7 +26,7 @@ public class control_level_target : MonoBehaviour {
 	/// Shared across scene loads. It counts how many level scenes have started since the last
 	/// full-screen ad, beginning at 2.
 	/// </summary>
-	static int i = 2;
+	static int levels_since_ad = 2;
 	
 	void Awake()
 	{
@@ -34,15 +34,15 @@ public class control_level_target : MonoBehaviour {
 		// Each level load creates a new instance, so this runs once per level. Starting from 2,
 		// the first level brings it to 3 and no ad shows. The second level reaches 4 and the ad
 		// shows. After the reset to 0 it takes four more levels to reach 4 again.
-		i++; // tep lan quang cao o bao nhieu
+		levels_since_ad++; // tep lan quang cao o bao nhieu
 	}
 	
 	// Use this for initialization
 	void Start () { 
 		
-		x = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA");
-		x.hideBanner();
-		y = (AdmobMIRETRA_Interstitial)GameObject.Find("AdmobMIRETRA_Interstitial").GetComponent("AdmobMIRETRA_Interstitial");
+		banner = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA");
+		banner.hideBanner();
+		interstitial = (AdmobMIRETRA_Interstitial)GameObject.Find("AdmobMIRETRA_Interstitial").GetComponent("AdmobMIRETRA_Interstitial");
 
 		temp = 0;
 		temp2 = 0;
@@ -155,13 +155,13 @@ public class control_level_target : MonoBehaviour {
 
 		if(bom_in_level.isDead() || timer.hetGio() || ten.hetTen() ||score.returnscore () == score_Goal)
 		{
-			x.showBanner();
+			banner.showBanner();
 			// The reset to 0 right after showing keeps the full-screen ad to once per level end,
 			// even though this block runs on every frame. The banner call is repeated each frame.
-			if (i >= 4)
+			if (levels_since_ad >= 4)
 			{
-				y.showInterstitial();
-				i = 0;
+				interstitial.showInterstitial();
+				levels_since_ad = 0;
 			}
 
 		}
@@ -172,7 +172,7 @@ public class control_level_target : MonoBehaviour {
 
 	void showInter()
 	{
-		y.showInterstitial();
+		interstitial.showInterstitial();
 	}
 
 	public void gohome(){
