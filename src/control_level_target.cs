@@ -219,14 +219,14 @@ public class control_level_target : MonoBehaviour {
 	}
 	
 	public void setthuong(){
-		int temtemp = PlayerPrefs.GetInt ("sumcoin");
+		int coins = PlayerPrefs.GetInt ("sumcoin");
 		// The integer Range excludes its upper bound, so the reward is 3 to 9 coins.
-		int temtemp2 = UnityEngine.Random.Range (3, 10);
-		temtemp = temtemp + temtemp2;
+		int reward = UnityEngine.Random.Range (3, 10);
+		coins = coins + reward;
 		// The coin total is saved before the labels are updated, and sumtien reads it back from
 		// the saved value.
-		PlayerPrefs.SetInt ("sumcoin", temtemp);
-		GameObject.Find ("thuong_text").GetComponent<Text> ().text = "+ " + temtemp2 + " coins";
+		PlayerPrefs.SetInt ("sumcoin", coins);
+		GameObject.Find ("thuong_text").GetComponent<Text> ().text = "+ " + reward + " coins";
 		GameObject.Find ("sumtien").GetComponent<Text>().text = string.Empty + PlayerPrefs.GetInt ("sumcoin");
 		GameObject.Find ("coin_ko").transform.localScale=new Vector3(1f,1f,1f);
 	}
