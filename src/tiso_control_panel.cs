@@ -17,7 +17,7 @@ public class tiso_control_panel : MonoBehaviour {
 	/// an interstitial once it reaches 2 and then resets it. This gives roughly one ad every other
 	/// match.
 	/// </summary>
-	static int i=0;
+	static int matches_since_ad=0;
 	
 	public static int score_com;
 	public int match;
@@ -33,7 +33,7 @@ public class tiso_control_panel : MonoBehaviour {
 	
 	
 	void Awake () {
-		i++;
+		matches_since_ad++;
 		_index = PlayerPrefs.GetInt("index");
 		score_com = 0;
 		set_com ();
@@ -242,11 +242,11 @@ public class tiso_control_panel : MonoBehaviour {
 			setwintext();
 			Invoke ("sethien", 0.7f );
 			
-			// After the ad is shown, i is reset to 0 so it does not show again on the following
-			// frames.
-			if (i>=2) {
+			// After the ad is shown, the counter is reset to 0 so it does not show again on the
+			// following frames.
+			if (matches_since_ad>=2) {
 				interstitial.showInterstitial();
-				i=0;
+				matches_since_ad=0;
 			}
 		}
 	}
