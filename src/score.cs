@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class score : MonoBehaviour {	
-	int i,l;
+	int best_shown,in_play;
 	public static int _score;
 	/// <summary>
 	/// Read from the "best" pref at Start. This class compares against it but never writes it.
@@ -17,13 +17,12 @@ public class score : MonoBehaviour {
 			_score=0;
 			best = PlayerPrefs.GetInt("best");
 			
-		// scoreText is static, so it survives scene loads. Once it is set, this block and the
-		// "play" check inside it are skipped. In that case l stays 0 and the new-best animation
-		// never fires.
+		// scoreText is static, but its Text is destroyed with the scene and then compares equal to
+		// null, so this block looks ScoreText up again after every load and sets in_play in "play".
 		if (scoreText == null) {
 				scoreText = GameObject.Find ("ScoreText").GetComponent<Text> ();
 				if (Application.loadedLevelName=="play"){
-					l = 1;
+					in_play = 1;
 				}
 		}
 	}
@@ -32,11 +31,11 @@ public class score : MonoBehaviour {
 	 void Update () {
 		scoreText.text=""+_score;
 			
-		// i latches the "new best" trigger so it fires once per scene. Without it, SetTrigger
-		// would fire every frame while the score stays above best.
-		if ((_score>best)&&(i==0)&&(l==1)){
+		// best_shown latches the "new best" trigger so it fires once per scene. Without it,
+		// SetTrigger would fire every frame while the score stays above best.
+		if ((_score>best)&&(best_shown==0)&&(in_play==1)){
 			GameObject.Find("new_update").GetComponent<Animator>().SetTrigger("newupdate");
-			i=1;
+			best_shown=1;
 			}
 	}
 	
