@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class random_ground_home : MonoBehaviour {
 	
-	int i;
+	int ground;
 	
 	void Start () {
 		
-		// Random.Range with ints excludes the upper bound, so i is 0..7. Both 0 and 1 keep
+		// Random.Range with ints excludes the upper bound, so ground is 0..7. Both 0 and 1 keep
 		// ground1, which makes ground1 twice as likely as any other.
-		i = Random.Range (0, 8);
+		ground = Random.Range (0, 8);
 		ground_control ();
 		
 	}
@@ -25,7 +25,7 @@ public class random_ground_home : MonoBehaviour {
 	void ground_control(){
 		
 		//destroy ground nao
-		if (i <= 1) {
+		if (ground <= 1) {
 			Destroy (GameObject.Find("ground2"));
 			Destroy (GameObject.Find("ground3"));
 			Destroy (GameObject.Find("ground4"));
@@ -34,7 +34,7 @@ public class random_ground_home : MonoBehaviour {
 			Destroy (GameObject.Find("ground8"));
 		}
 		
-		if (i == 2) {
+		if (ground == 2) {
 			Destroy (GameObject.Find("ground1"));
 			Destroy (GameObject.Find("ground3"));
 			Destroy (GameObject.Find("ground4"));
@@ -43,7 +43,7 @@ public class random_ground_home : MonoBehaviour {
 			Destroy (GameObject.Find("ground8"));
 		}
 		
-		if (i == 3) {
+		if (ground == 3) {
 			Destroy (GameObject.Find("ground2"));
 			Destroy (GameObject.Find("ground1"));
 			Destroy (GameObject.Find("ground4"));
@@ -52,7 +52,7 @@ public class random_ground_home : MonoBehaviour {
 			Destroy (GameObject.Find("ground8"));
 		}
 		
-		if (i == 4) {
+		if (ground == 4) {
 			Destroy (GameObject.Find("ground2"));
 			Destroy (GameObject.Find("ground1"));
 			Destroy (GameObject.Find("ground3"));
@@ -61,7 +61,7 @@ public class random_ground_home : MonoBehaviour {
 			Destroy (GameObject.Find("ground8"));
 		}
 		
-		if (i == 5) {
+		if (ground == 5) {
 			Destroy (GameObject.Find("ground2"));
 			Destroy (GameObject.Find("ground1"));
 			Destroy (GameObject.Find("ground3"));
@@ -70,7 +70,7 @@ public class random_ground_home : MonoBehaviour {
 			Destroy (GameObject.Find("ground8"));
 		}
 		
-		if (i == 6) {
+		if (ground == 6) {
 			Destroy (GameObject.Find("ground2"));
 			Destroy (GameObject.Find("ground1"));
 			Destroy (GameObject.Find("ground3"));
@@ -81,7 +81,7 @@ public class random_ground_home : MonoBehaviour {
 		
 		// Only case 7 keeps ground8. It also hides the sun by scaling it to zero and always
 		// removes rainmod. snowmod is removed only when the "weather" pref equals 1.
-		if (i >= 7) {
+		if (ground >= 7) {
 			Destroy (GameObject.Find("ground2"));
 			Destroy (GameObject.Find("ground1"));
 			Destroy (GameObject.Find("ground3"));
