@@ -4,7 +4,6 @@ using UnityEngine.UI;
 public class timer : MonoBehaviour {
 	
 	public static Text timeText;
-	static int best;
 	public static float endTime;
 	public static float timeLeft;
 
